@@ -1,0 +1,28 @@
+using UnityEngine;
+using UnityEngine.UI;
+
+public partial class UIScript : MonoBehaviour 
+{
+	void Start () 
+    {
+        // The details image starts shown whenever the scene loads.
+        imageDetails.enabled = true;
+        //If Component image is enabled then show componentGUI
+        btnDetailsShow.onClick.AddListener(show);
+        //vice versa
+        btnDetailsHide.onClick.AddListener(hide);
+    }
+
+    /// <summary>
+    /// Only the Image component is toggled; the object and its children stay active.
+    /// </summary>
+    void show()
+    {
+        imageDetails.enabled = true;
+    }
+
+    void hide()
+    {
+        imageDetails.enabled = false;
+    }
+}

@@ -1,0 +1,38 @@
+using UnityEngine;
+
+using UnityEngine.UI;
+
+public partial class rotationScript : MonoBehaviour {
+
+	// Use this for initialization
+
+	void Start () {
+		var meshCollider = gameObject.GetComponent<BoxCollider>();
+		if(meshCollider == null)
+		{
+			meshCollider = gameObject.AddComponent<BoxCollider>();
+		}
+		// Bounds are read once, at start.
+		bounds = meshCollider.bounds;
+	}
+
+
+	public float speed = 5;
+
+	void Update()
+	{
+		if (Input.GetMouseButton(0))
+		{
+			if(bounds.size.magnitude > 0)
+			{
+				float rotateHor = Input.GetAxis("Mouse Y") * speed;
+				float rotateVert = Input.GetAxis("Mouse X") * speed;
+				Vector3 lookPos = bounds.center;
+
+				transform.Rotate(0, rotateHor, 0);
+				// Both mouse axes spin about local Y, so any drag direction turns the object.
+				transform.Rotate(0, rotateVert, 0);
+			}
+		}
+	}
+}
