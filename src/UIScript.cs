@@ -3,6 +3,10 @@ using UnityEngine.UI;
 
 public partial class UIScript : MonoBehaviour 
 {
+	public Image imageDetails;
+	public Button btnDetailsShow;
+	public Button btnDetailsHide;
+
 	void Start () 
     {
         // The details image starts shown whenever the scene loads.

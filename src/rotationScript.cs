@@ -18,6 +18,7 @@ public partial class rotationScript : MonoBehaviour {
 
 
 	public float speed = 5;
+	Bounds bounds;
 
 	void Update()
 	{

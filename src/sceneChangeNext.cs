@@ -1,8 +1,11 @@
 using UnityEngine;
 using UnityEngine.SceneManagement;
+using UnityEngine.UI;
 
 public partial class sceneChangeNext : MonoBehaviour 
 {
+	public Button btnNext;
+
 	/// <summary>
 	/// Only one listener is added, chosen by the first tag that matches; a button with any other
 	/// tag gets no listener and does nothing.

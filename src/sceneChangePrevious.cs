@@ -1,8 +1,11 @@
 using UnityEngine;
 using UnityEngine.SceneManagement;
+using UnityEngine.UI;
 
 public partial class sceneChangePrevious : MonoBehaviour
 {
+	public Button btnPrevious;
+
 	/// <summary>
 	/// The tag holds the current step, and the listener loads the one before; Step_0 has no branch,
 	/// so the first step never gets a back listener.
