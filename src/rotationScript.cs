@@ -7,13 +7,13 @@ public partial class rotationScript : MonoBehaviour {
 	// Use this for initialization
 
 	void Start () {
-		var meshCollider = gameObject.GetComponent<BoxCollider>();
-		if(meshCollider == null)
+		var boxCollider = gameObject.GetComponent<BoxCollider>();
+		if(boxCollider == null)
 		{
-			meshCollider = gameObject.AddComponent<BoxCollider>();
+			boxCollider = gameObject.AddComponent<BoxCollider>();
 		}
 		// Bounds are read once, at start.
-		bounds = meshCollider.bounds;
+		bounds = boxCollider.bounds;
 	}
 
 
@@ -26,13 +26,13 @@ public partial class rotationScript : MonoBehaviour {
 		{
 			if(bounds.size.magnitude > 0)
 			{
-				float rotateHor = Input.GetAxis("Mouse Y") * speed;
-				float rotateVert = Input.GetAxis("Mouse X") * speed;
+				float rotateVert = Input.GetAxis("Mouse Y") * speed;
+				float rotateHor = Input.GetAxis("Mouse X") * speed;
 				Vector3 lookPos = bounds.center;
 
-				transform.Rotate(0, rotateHor, 0);
-				// Both mouse axes spin about local Y, so any drag direction turns the object.
 				transform.Rotate(0, rotateVert, 0);
+				// Both mouse axes spin about local Y, so any drag direction turns the object.
+				transform.Rotate(0, rotateHor, 0);
 			}
 		}
 	}
