@@ -28,7 +28,6 @@ public partial class rotationScript : MonoBehaviour {
 			{
 				float rotateVert = Input.GetAxis("Mouse Y") * speed;
 				float rotateHor = Input.GetAxis("Mouse X") * speed;
-				Vector3 lookPos = bounds.center;
 
 				transform.Rotate(0, rotateVert, 0);
 				// Both mouse axes spin about local Y, so any drag direction turns the object.

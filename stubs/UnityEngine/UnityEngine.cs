@@ -27,7 +27,7 @@ namespace UnityEngine
 
 	public struct Bounds
 	{
-		public Vector3 center, size;
+		public Vector3 size;
 	}
 
 	public class GameObject
@@ -92,7 +92,7 @@ namespace UnityEngine
 	public class BoxCollider : Component
 	{
 		public Vector3 size { get; set; } = new Vector3(1, 1, 1);
-		public Bounds bounds => new Bounds { center = transform.position, size = size };
+		public Bounds bounds => new Bounds { size = size };
 	}
 
 	/// <summary>The mouse: the host sets which buttons are held and how far each axis moved this frame.</summary>
