@@ -1,7 +1,7 @@
 using UnityEngine;
 using UnityEngine.UI;
 
-public partial class UIScript : MonoBehaviour 
+public class UIScript : MonoBehaviour 
 {
 	public Image imageDetails;
 	public Button btnDetailsShow;

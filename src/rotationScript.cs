@@ -2,7 +2,7 @@ using UnityEngine;
 
 using UnityEngine.UI;
 
-public partial class rotationScript : MonoBehaviour {
+public class rotationScript : MonoBehaviour {
 
 	// Use this for initialization
 

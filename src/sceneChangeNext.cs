@@ -2,7 +2,7 @@ using UnityEngine;
 using UnityEngine.SceneManagement;
 using UnityEngine.UI;
 
-public partial class sceneChangeNext : MonoBehaviour 
+public class sceneChangeNext : MonoBehaviour 
 {
 	public Button btnNext;
 

@@ -2,7 +2,7 @@ using UnityEngine;
 using UnityEngine.SceneManagement;
 using UnityEngine.UI;
 
-public partial class sceneChangePrevious : MonoBehaviour
+public class sceneChangePrevious : MonoBehaviour
 {
 	public Button btnPrevious;
 
